@@ -1,0 +1,4 @@
+namespace Celeste.Mod.FoxyJumpscare;
+
+public class FoxyJumpscareModuleSession : EverestModuleSession {
+}
