@@ -18,7 +18,7 @@ public class FoxyEntity : Entity
         AddTag(Tags.HUD);
         AddTag(Tags.Global);
     }
-    public void Rtd(){ //random try
+    public void TryJumpscare(){
         FramesPassed++;
         if (FramesPassed >= FoxyJumpscareModule.Settings.CheckInterval && !SceneAs<Level>().Paused) {
             if (new Random().Next(0,FoxyJumpscareModule.Settings.JSProbability) == 0 && Timer <= 0){
@@ -50,7 +50,7 @@ public class FoxyEntity : Entity
         }
     }
     public override void Render(){
-        Rtd();
+        TryJumpscare();
         DrawThing();
     }
 };
