@@ -33,7 +33,7 @@ public class FoxyEntity : Entity
             }
         }
     }   
-    public void DrawThing(){
+    public void DrawFoxy(){
         if (RenderFoxy){
             Audio.Resume(JumpAudio);
             if (Timer <= 0){
@@ -51,6 +51,6 @@ public class FoxyEntity : Entity
     }
     public override void Render(){
         TryJumpscare();
-        DrawThing();
+        DrawFoxy();
     }
 };
