@@ -43,8 +43,8 @@ public class FoxyEntity : Entity
                 Audio.Pause(JumpAudio);
                 return;
             }
-            int c = 13 - Timer / 4;
-            Anim = GFX.Game["lanlanor/foxyjumpscare/foxy"+c];
+            int frame = 13 - Timer / 4;
+            Anim = GFX.Game["lanlanor/foxyjumpscare/foxy"+frame];
             Anim.Draw(new Vector2(0,0), new Vector2(0,0), Color.White, new Vector2(10,10));
             Timer--;
         }
